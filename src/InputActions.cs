@@ -1,0 +1,4 @@
+using UnityEngine;
+
+public enum InputAction { Up, Down, Left, Right, Interact, Pause}
+public enum KeyStrokeType {AnyState, Down, Up}
