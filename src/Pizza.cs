@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+public class Pizza
+{
+    public List<Ingredient> ingredients = new List<Ingredient>();
+}
