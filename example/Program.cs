@@ -39,7 +39,6 @@ public static class Kitchen
     public static void Sell(string toppings)
     {
         PizzaObject pizza = new GameObject("Pizza").AddComponent<PizzaObject>();
-        pizza.pizza = new Pizza();
         foreach (string name in toppings.Split('+'))
         {
             Ingredient ingredient = IngredientManager.Instance.GetIngredientByName(name);

@@ -2,5 +2,5 @@ using UnityEngine;
 
 public class PizzaObject : MonoBehaviour
 {
-    public Pizza pizza;
+    public Pizza pizza = new Pizza();
 }

@@ -9,8 +9,7 @@ namespace UnityEngine.UI
 
     public class Text : Component
     {
-        private string shown;
-        public string text { get => shown; set => Debug.Log(name + ": " + (shown = value)); }
+        public string text { set => Debug.Log(name + ": " + value); }
     }
 }
 

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// One class, so one test at a time: the stand-in's scene is static.
+// One class, run a test at a time: the stand-in's scene is static.
 public class KitchenTests
 {
     private readonly System.IO.StringWriter shown = new();
