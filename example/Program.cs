@@ -54,7 +54,6 @@ public static class Kitchen
         Debug.Log(Object.FindObjectOfType<OrderBuilder>().orders.Count + " orders left");
     }
 
-    // As the inspector does.
     private static void Set(object target, string field, object value)
     {
         target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// One class, run a test at a time: the stand-in's scene is static.
+// One class: the stand-in's scene is static.
 public class KitchenTests
 {
     private readonly System.IO.StringWriter shown = new();
@@ -41,6 +41,7 @@ public class KitchenTests
         builder.BuildNewOrder();
         builder.BuildNewOrder();
         Order first = builder.orders[0], second = builder.orders[1];
+        Assert.Equal("Ham", IngredientManager.Instance.GetIngredientByName("Ham").name);
         Kitchen.Sell(first.requiredIngredients[0]);
         Assert.Equal(new[] { second }, builder.orders);
         Assert.Null(first.holder.GetComponentInChildren<UnityEngine.UI.Text>());
