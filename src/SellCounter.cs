@@ -19,7 +19,8 @@ public class SellCounter : Counter
         {
             for (int i = 0; i < pizza.pizza.ingredients.Count; i++)
             {
-                if (order.requiredIngredients.Contains(pizza.pizza.ingredients[i].name))
+                if (order.requiredIngredients.Count == pizza.pizza.ingredients.Count
+                    && order.requiredIngredients.TrueForAll(name => pizza.pizza.ingredients.Exists(ing => ing.name == name)))
                 {
                     CorrectPizza(pizza, order);
                     filled = true;

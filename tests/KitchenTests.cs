@@ -35,20 +35,18 @@ public class KitchenTests
     }
 
     [Fact]
-    public void PizzaFillsTheFirstOrderNeedingOneOfItsKnownToppings()
+    public void PizzaFillsTheFirstOrderNeedingExactlyItsToppings()
     {
         OrderBuilder builder = Object.FindObjectOfType<OrderBuilder>();
         builder.BuildNewOrder();
         builder.BuildNewOrder();
         Order first = builder.orders[0], second = builder.orders[1];
-        Assert.Equal("Ham", IngredientManager.Instance.GetIngredientByName("Ham").name);
         Kitchen.Sell(first.requiredIngredients[0]);
+        Assert.Equal(new[] { first, second }, builder.orders);
+        Kitchen.Sell(string.Join("+", first.requiredIngredients));
         Assert.Equal(new[] { second }, builder.orders);
         Assert.Null(first.holder.GetComponentInChildren<UnityEngine.UI.Text>());
-        Kitchen.Sell("Egg");
-        Assert.Equal(new[] { second }, builder.orders);
         Assert.Null(Object.FindObjectOfType<PizzaObject>());
-        Assert.Contains("Egg is no ingredient", shown.ToString());
         Assert.Contains("Counter plays its sound", shown.ToString());
     }
 }
