@@ -1,4 +1,3 @@
-// The start: it plays Unity's part.
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
