@@ -36,26 +36,26 @@ public class IngredientManager : MonoBehaviour
 
     public string GetRandomIngredientName(string[] exclude = null)
     {
-        bool done = exclude != null && System.Array.TrueForAll(ingredients, ing => System.Array.IndexOf(exclude, ing.name) >= 0);
+        bool noneLeft = exclude != null && System.Array.TrueForAll(ingredients, ing => System.Array.IndexOf(exclude, ing.name) >= 0);
         do
         {
-            int rI = Random.Range(0, ingredients.Length);
-            Ingredient temp = ingredients[rI];
+            int randomIndex = Random.Range(0, ingredients.Length);
+            Ingredient ingredient = ingredients[randomIndex];
 
             if (exclude != null)
             {
-                if (System.Array.Find<string>(exclude, x => x.Equals(temp.name)) == null)
+                if (System.Array.Find<string>(exclude, x => x.Equals(ingredient.name)) == null)
                 {
-                    return temp.name;
+                    return ingredient.name;
                 }
             }
             else
             {
-                return temp.name;
+                return ingredient.name;
             }
 
         }
-        while (!done);
+        while (!noneLeft);
 
         Debug.LogError("GetRandomIngredientName(string[] exclude) >> couldn't find an ingredient!");
         return null;
